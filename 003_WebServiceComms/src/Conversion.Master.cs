@@ -1,4 +1,4 @@
-namespace WebServiceComms
+namespace Sollavo.Efc.Comm.WebServiceComms
 {
     #region Namespaces
 
@@ -2435,5 +2435,1169 @@ namespace WebServiceComms
                 this.lastName2Field = value;
             }
         }
+    }
+
+    /// <summary>
+    /// Details on the system and user environment, stored as a file in the archive.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    [XmlType(AnonymousType = true)]
+    public class TransmissionManifestSystemSnapshot
+    {
+        /// <summary>
+        /// How the file is named inside the archive.
+        /// </summary>
+        private string archiveFilenameField;
+
+        /// <summary>
+        /// Gets or sets how the file is named inside the archive.
+        /// </summary>
+        /// <value>The ArchiveFilename.</value>
+        [XmlAttribute]
+        public string ArchiveFilename
+        {
+            get
+            {
+                return this.archiveFilenameField;
+            }
+
+            set
+            {
+                this.archiveFilenameField = value;
+            }
+        }
+    }
+
+    /// <summary>
+    /// A bank app to update, stored as a file in the archive.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    [XmlType(AnonymousType = true)]
+    public class TransmissionManifestBankAppUpdate
+    {
+        /// <summary>
+        /// The ID of this bank app from within the client product.
+        /// </summary>
+        private string clientBankAppIdField;
+
+        /// <summary>
+        /// The name of the bank.
+        /// </summary>
+        private string bankNameField;
+
+        /// <summary>
+        /// How the file is named inside the archive.
+        /// </summary>
+        private string archiveFilenameField;
+
+        /// <summary>
+        /// Gets or sets the ID of this bank app from within the client product.
+        /// </summary>
+        /// <value>The ClientBankAppId.</value>
+        [XmlAttribute]
+        public string ClientBankAppId
+        {
+            get
+            {
+                return this.clientBankAppIdField;
+            }
+
+            set
+            {
+                this.clientBankAppIdField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the name of the bank.
+        /// </summary>
+        /// <value>The BankName.</value>
+        [XmlAttribute]
+        public string BankName
+        {
+            get
+            {
+                return this.bankNameField;
+            }
+
+            set
+            {
+                this.bankNameField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets how the file is named inside the archive.
+        /// </summary>
+        /// <value>The ArchiveFilename.</value>
+        [XmlAttribute]
+        public string ArchiveFilename
+        {
+            get
+            {
+                return this.archiveFilenameField;
+            }
+
+            set
+            {
+                this.archiveFilenameField = value;
+            }
+        }
+    }
+
+    /// <summary>
+    /// A solution to a bank app fix request, stored as a file in the archive.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    [XmlType(AnonymousType = true)]
+    public class TransmissionManifestBankAppFix
+    {
+        /// <summary>
+        /// The ID of this bank app from within the client product.
+        /// </summary>
+        private string clientBankAppIdField;
+
+        /// <summary>
+        /// The name of the bank.
+        /// </summary>
+        private string bankNameField;
+
+        /// <summary>
+        /// How the file is named inside the archive.
+        /// </summary>
+        private string archiveFilenameField;
+
+        /// <summary>
+        /// Gets or sets the ID of this bank app from within the client product.
+        /// </summary>
+        /// <value>The ClientBankAppId.</value>
+        [XmlAttribute]
+        public string ClientBankAppId
+        {
+            get
+            {
+                return this.clientBankAppIdField;
+            }
+
+            set
+            {
+                this.clientBankAppIdField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the name of the bank.
+        /// </summary>
+        /// <value>The BankName.</value>
+        [XmlAttribute]
+        public string BankName
+        {
+            get
+            {
+                return this.bankNameField;
+            }
+
+            set
+            {
+                this.bankNameField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets how the file is named inside the archive.
+        /// </summary>
+        /// <value>The ArchiveFilename.</value>
+        [XmlAttribute]
+        public string ArchiveFilename
+        {
+            get
+            {
+                return this.archiveFilenameField;
+            }
+
+            set
+            {
+                this.archiveFilenameField = value;
+            }
+        }
+    }
+
+    /// <summary>
+    /// A fee payment record to record in the online archive.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    [XmlType(AnonymousType = true)]
+    public class TransmissionManifestFeePaymentRecord
+    {
+        /// <summary>
+        /// How the file is named inside the archive.
+        /// </summary>
+        private string archiveFilenameField;
+
+        /// <summary>
+        /// Gets or sets how the file is named inside the archive.
+        /// </summary>
+        /// <value>The ArchiveFilename.</value>
+        [XmlAttribute]
+        public string ArchiveFilename
+        {
+            get
+            {
+                return this.archiveFilenameField;
+            }
+
+            set
+            {
+                this.archiveFilenameField = value;
+            }
+        }
+    }
+
+    /// <summary>
+    /// A check print record to record in the online archive.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    [XmlType(AnonymousType = true)]
+    public class TransmissionManifestCheckPrintRecord
+    {
+        /// <summary>
+        /// The name of the bank.
+        /// </summary>
+        private string bankNameField;
+
+        /// <summary>
+        /// How the file is named inside the archive.
+        /// </summary>
+        private string archiveFilenameField;
+
+        /// <summary>
+        /// Gets or sets the name of the bank.
+        /// </summary>
+        /// <value>The BankName.</value>
+        [XmlAttribute]
+        public string BankName
+        {
+            get
+            {
+                return this.bankNameField;
+            }
+
+            set
+            {
+                this.bankNameField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets how the file is named inside the archive.
+        /// </summary>
+        /// <value>The ArchiveFilename.</value>
+        [XmlAttribute]
+        public string ArchiveFilename
+        {
+            get
+            {
+                return this.archiveFilenameField;
+            }
+
+            set
+            {
+                this.archiveFilenameField = value;
+            }
+        }
+    }
+
+    /// <summary>
+    /// A mail message to save or update in the online archive.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    [XmlType(AnonymousType = true)]
+    public class TransmissionManifestMail
+    {
+        /// <summary>
+        /// The EFINs the message is sent to.
+        /// </summary>
+        private string[] toEFINField;
+
+        /// <summary>
+        /// How the file is named inside the archive.
+        /// </summary>
+        private string archiveFilenameField;
+
+        /// <summary>
+        /// Gets or sets the EFINs the message is sent to.
+        /// </summary>
+        /// <value>The ToEFIN.</value>
+        [XmlElement("ToEFIN")]
+        public string[] ToEFIN
+        {
+            get
+            {
+                return this.toEFINField;
+            }
+
+            set
+            {
+                this.toEFINField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets how the file is named inside the archive.
+        /// </summary>
+        /// <value>The ArchiveFilename.</value>
+        [XmlAttribute]
+        public string ArchiveFilename
+        {
+            get
+            {
+                return this.archiveFilenameField;
+            }
+
+            set
+            {
+                this.archiveFilenameField = value;
+            }
+        }
+    }
+
+    /// <summary>
+    /// An initial connection-related request.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    [XmlType(AnonymousType = true)]
+    public class TransmissionManifestClientConnectRequest
+    {
+    }
+
+    /// <summary>
+    /// An acknowledge processed codes request.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    [XmlType(AnonymousType = true)]
+    public class TransmissionManifestProcessAckRequest
+    {
+    }
+
+    /// <summary>
+    /// An error English resource file request.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    [XmlType(AnonymousType = true)]
+    public class TransmissionManifestErrorEnglishRequest
+    {
+    }
+
+    /// <summary>
+    /// A message request.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    [XmlType(AnonymousType = true)]
+    public class TransmissionManifestGetMessagesRequest
+    {
+    }
+
+    /// <summary>
+    /// Changes made to the Taxpayer's return after signing, one flag per disclosure.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    [XmlType(AnonymousType = true)]
+    public class TransmissionManifestReturnBundleDisclosureFlags
+    {
+        /// <summary>
+        /// Whether the e-file is destined for direct deposit.
+        /// </summary>
+        private bool bankField;
+
+        /// <summary>
+        /// Whether audit shield is accepted.
+        /// </summary>
+        private bool auditShieldField;
+
+        /// <summary>
+        /// Whether fee collect is accepted.
+        /// </summary>
+        private bool feeCollectField;
+
+        /// <summary>
+        /// Whether the e-file is destined for a check printing facility.
+        /// </summary>
+        private bool regionalOfficeField;
+
+        /// <summary>
+        /// Gets or sets whether the e-file is destined for direct deposit.
+        /// </summary>
+        /// <value>The Bank.</value>
+        [XmlAttribute]
+        public bool Bank
+        {
+            get
+            {
+                return this.bankField;
+            }
+
+            set
+            {
+                this.bankField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets whether audit shield is accepted.
+        /// </summary>
+        /// <value>The AuditShield.</value>
+        [XmlAttribute]
+        public bool AuditShield
+        {
+            get
+            {
+                return this.auditShieldField;
+            }
+
+            set
+            {
+                this.auditShieldField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets whether fee collect is accepted.
+        /// </summary>
+        /// <value>The FeeCollect.</value>
+        [XmlAttribute]
+        public bool FeeCollect
+        {
+            get
+            {
+                return this.feeCollectField;
+            }
+
+            set
+            {
+                this.feeCollectField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets whether the e-file is destined for a check printing facility.
+        /// </summary>
+        /// <value>The RegionalOffice.</value>
+        [XmlAttribute]
+        public bool RegionalOffice
+        {
+            get
+            {
+                return this.regionalOfficeField;
+            }
+
+            set
+            {
+                this.regionalOfficeField = value;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Forms for the client to write back to its user file, stored as a file in the archive.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    [XmlType(AnonymousType = true)]
+    public class TransmissionManifestReturnBundleReturnExport
+    {
+        /// <summary>
+        /// How the file is named inside the archive.
+        /// </summary>
+        private string archiveFilenameField;
+
+        /// <summary>
+        /// Gets or sets how the file is named inside the archive.
+        /// </summary>
+        /// <value>The ArchiveFilename.</value>
+        [XmlAttribute]
+        public string ArchiveFilename
+        {
+            get
+            {
+                return this.archiveFilenameField;
+            }
+
+            set
+            {
+                this.archiveFilenameField = value;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Rows added to a table in the client product, stored as a file in the archive.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    [XmlType(AnonymousType = true)]
+    public class TransmissionManifestReturnBundleDBUpdate
+    {
+        /// <summary>
+        /// How the file is named inside the archive.
+        /// </summary>
+        private string archiveFilenameField;
+
+        /// <summary>
+        /// Gets or sets how the file is named inside the archive.
+        /// </summary>
+        /// <value>The ArchiveFilename.</value>
+        [XmlAttribute]
+        public string ArchiveFilename
+        {
+            get
+            {
+                return this.archiveFilenameField;
+            }
+
+            set
+            {
+                this.archiveFilenameField = value;
+            }
+        }
+    }
+
+    /// <summary>
+    /// A J-File to be saved to the client file system, stored as a file in the archive.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    [XmlType(AnonymousType = true)]
+    public class TransmissionManifestReturnBundleJFile
+    {
+        /// <summary>
+        /// How the file is named inside the archive.
+        /// </summary>
+        private string archiveFilenameField;
+
+        /// <summary>
+        /// Gets or sets how the file is named inside the archive.
+        /// </summary>
+        /// <value>The ArchiveFilename.</value>
+        [XmlAttribute]
+        public string ArchiveFilename
+        {
+            get
+            {
+                return this.archiveFilenameField;
+            }
+
+            set
+            {
+                this.archiveFilenameField = value;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Summary of the taxpayer and the return.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    [XmlType(AnonymousType = true)]
+    public class TransmissionManifestReturnBundleEFileDemographicInfo
+    {
+        /// <summary>
+        /// The taxpayer's TIN.
+        /// </summary>
+        private string tINField;
+
+        /// <summary>
+        /// The spouse's TIN.
+        /// </summary>
+        private string spouseTINField;
+
+        /// <summary>
+        /// The taxpayer's name.
+        /// </summary>
+        private string taxPayerNameField;
+
+        /// <summary>
+        /// The spouse's name.
+        /// </summary>
+        private string spouseNameField;
+
+        /// <summary>
+        /// The last time the return was edited.
+        /// </summary>
+        private DateTime lastTimeReturnEditedField;
+
+        /// <summary>
+        /// The preparation fees.
+        /// </summary>
+        private float prepFeesField;
+
+        /// <summary>
+        /// Indicates whether the <see cref="PrepFees"/> property is specified.
+        /// </summary>
+        private bool prepFeesFieldSpecified;
+
+        /// <summary>
+        /// How the refund is paid out.
+        /// </summary>
+        private DisbursementClassType disbursementClassField;
+
+        /// <summary>
+        /// Indicates whether the <see cref="DisbursementClass"/> property is specified.
+        /// </summary>
+        private bool disbursementClassFieldSpecified;
+
+        /// <summary>
+        /// The DCN.
+        /// </summary>
+        private string dCNField;
+
+        /// <summary>
+        /// The number of dependents.
+        /// </summary>
+        private int dependentCountField;
+
+        /// <summary>
+        /// Indicates whether the <see cref="DependentCount"/> property is specified.
+        /// </summary>
+        private bool dependentCountFieldSpecified;
+
+        /// <summary>
+        /// The kind of extension.
+        /// </summary>
+        private ExtensionTypeType extensionTypeField;
+
+        /// <summary>
+        /// Indicates whether the <see cref="ExtensionType"/> property is specified.
+        /// </summary>
+        private bool extensionTypeFieldSpecified;
+
+        /// <summary>
+        /// The EIC amount.
+        /// </summary>
+        private int eICAmountField;
+
+        /// <summary>
+        /// Indicates whether the <see cref="EICAmount"/> property is specified.
+        /// </summary>
+        private bool eICAmountFieldSpecified;
+
+        /// <summary>
+        /// The federal refund.
+        /// </summary>
+        private int federalRefundField;
+
+        /// <summary>
+        /// Indicates whether the <see cref="FederalRefund"/> property is specified.
+        /// </summary>
+        private bool federalRefundFieldSpecified;
+
+        /// <summary>
+        /// The state refund.
+        /// </summary>
+        private int stateRefundField;
+
+        /// <summary>
+        /// Indicates whether the <see cref="StateRefund"/> property is specified.
+        /// </summary>
+        private bool stateRefundFieldSpecified;
+
+        /// <summary>
+        /// Gets or sets the taxpayer's TIN.
+        /// </summary>
+        /// <value>The TIN.</value>
+        [XmlAttribute]
+        public string TIN
+        {
+            get
+            {
+                return this.tINField;
+            }
+
+            set
+            {
+                this.tINField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the spouse's TIN.
+        /// </summary>
+        /// <value>The SpouseTIN.</value>
+        [XmlAttribute]
+        public string SpouseTIN
+        {
+            get
+            {
+                return this.spouseTINField;
+            }
+
+            set
+            {
+                this.spouseTINField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the taxpayer's name.
+        /// </summary>
+        /// <value>The TaxPayerName.</value>
+        [XmlAttribute]
+        public string TaxPayerName
+        {
+            get
+            {
+                return this.taxPayerNameField;
+            }
+
+            set
+            {
+                this.taxPayerNameField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the spouse's name.
+        /// </summary>
+        /// <value>The SpouseName.</value>
+        [XmlAttribute]
+        public string SpouseName
+        {
+            get
+            {
+                return this.spouseNameField;
+            }
+
+            set
+            {
+                this.spouseNameField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the last time the return was edited.
+        /// </summary>
+        /// <value>The LastTimeReturnEdited.</value>
+        [XmlAttribute]
+        public DateTime LastTimeReturnEdited
+        {
+            get
+            {
+                return this.lastTimeReturnEditedField;
+            }
+
+            set
+            {
+                this.lastTimeReturnEditedField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the preparation fees.
+        /// </summary>
+        /// <value>The PrepFees.</value>
+        [XmlAttribute]
+        public float PrepFees
+        {
+            get
+            {
+                return this.prepFeesField;
+            }
+
+            set
+            {
+                this.prepFeesField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets a value indicating whether the <see cref="PrepFees"/>
+        /// property is specified.
+        /// </summary>
+        /// <value>
+        ///   <c>true</c> if specified; otherwise, <c>false</c>.
+        /// </value>
+        [XmlIgnore]
+        public bool PrepFeesSpecified
+        {
+            get
+            {
+                return this.prepFeesFieldSpecified;
+            }
+
+            set
+            {
+                this.prepFeesFieldSpecified = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets how the refund is paid out.
+        /// </summary>
+        /// <value>The DisbursementClass.</value>
+        [XmlAttribute]
+        public DisbursementClassType DisbursementClass
+        {
+            get
+            {
+                return this.disbursementClassField;
+            }
+
+            set
+            {
+                this.disbursementClassField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets a value indicating whether the <see cref="DisbursementClass"/>
+        /// property is specified.
+        /// </summary>
+        /// <value>
+        ///   <c>true</c> if specified; otherwise, <c>false</c>.
+        /// </value>
+        [XmlIgnore]
+        public bool DisbursementClassSpecified
+        {
+            get
+            {
+                return this.disbursementClassFieldSpecified;
+            }
+
+            set
+            {
+                this.disbursementClassFieldSpecified = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the DCN.
+        /// </summary>
+        /// <value>The DCN.</value>
+        [XmlAttribute]
+        public string DCN
+        {
+            get
+            {
+                return this.dCNField;
+            }
+
+            set
+            {
+                this.dCNField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the number of dependents.
+        /// </summary>
+        /// <value>The DependentCount.</value>
+        [XmlAttribute]
+        public int DependentCount
+        {
+            get
+            {
+                return this.dependentCountField;
+            }
+
+            set
+            {
+                this.dependentCountField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets a value indicating whether the <see cref="DependentCount"/>
+        /// property is specified.
+        /// </summary>
+        /// <value>
+        ///   <c>true</c> if specified; otherwise, <c>false</c>.
+        /// </value>
+        [XmlIgnore]
+        public bool DependentCountSpecified
+        {
+            get
+            {
+                return this.dependentCountFieldSpecified;
+            }
+
+            set
+            {
+                this.dependentCountFieldSpecified = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the kind of extension.
+        /// </summary>
+        /// <value>The ExtensionType.</value>
+        [XmlAttribute]
+        public ExtensionTypeType ExtensionType
+        {
+            get
+            {
+                return this.extensionTypeField;
+            }
+
+            set
+            {
+                this.extensionTypeField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets a value indicating whether the <see cref="ExtensionType"/>
+        /// property is specified.
+        /// </summary>
+        /// <value>
+        ///   <c>true</c> if specified; otherwise, <c>false</c>.
+        /// </value>
+        [XmlIgnore]
+        public bool ExtensionTypeSpecified
+        {
+            get
+            {
+                return this.extensionTypeFieldSpecified;
+            }
+
+            set
+            {
+                this.extensionTypeFieldSpecified = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the EIC amount.
+        /// </summary>
+        /// <value>The EICAmount.</value>
+        [XmlAttribute]
+        public int EICAmount
+        {
+            get
+            {
+                return this.eICAmountField;
+            }
+
+            set
+            {
+                this.eICAmountField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets a value indicating whether the <see cref="EICAmount"/>
+        /// property is specified.
+        /// </summary>
+        /// <value>
+        ///   <c>true</c> if specified; otherwise, <c>false</c>.
+        /// </value>
+        [XmlIgnore]
+        public bool EICAmountSpecified
+        {
+            get
+            {
+                return this.eICAmountFieldSpecified;
+            }
+
+            set
+            {
+                this.eICAmountFieldSpecified = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the federal refund.
+        /// </summary>
+        /// <value>The FederalRefund.</value>
+        [XmlAttribute]
+        public int FederalRefund
+        {
+            get
+            {
+                return this.federalRefundField;
+            }
+
+            set
+            {
+                this.federalRefundField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets a value indicating whether the <see cref="FederalRefund"/>
+        /// property is specified.
+        /// </summary>
+        /// <value>
+        ///   <c>true</c> if specified; otherwise, <c>false</c>.
+        /// </value>
+        [XmlIgnore]
+        public bool FederalRefundSpecified
+        {
+            get
+            {
+                return this.federalRefundFieldSpecified;
+            }
+
+            set
+            {
+                this.federalRefundFieldSpecified = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the state refund.
+        /// </summary>
+        /// <value>The StateRefund.</value>
+        [XmlAttribute]
+        public int StateRefund
+        {
+            get
+            {
+                return this.stateRefundField;
+            }
+
+            set
+            {
+                this.stateRefundField = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets a value indicating whether the <see cref="StateRefund"/>
+        /// property is specified.
+        /// </summary>
+        /// <value>
+        ///   <c>true</c> if specified; otherwise, <c>false</c>.
+        /// </value>
+        [XmlIgnore]
+        public bool StateRefundSpecified
+        {
+            get
+            {
+                return this.stateRefundFieldSpecified;
+            }
+
+            set
+            {
+                this.stateRefundFieldSpecified = value;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The kind of item a version entry describes.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    public enum VersionDataType
+    {
+        /// <summary>
+        /// Invalid or unknown type.
+        /// </summary>
+        Unknown,
+
+        /// <summary>
+        /// A file used to create the e-file.
+        /// </summary>
+        File
+    }
+
+    /// <summary>
+    /// How the Server should treat a return.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    public enum ProcessingDirectiveType
+    {
+        /// <summary>
+        /// Process the return as usual.
+        /// </summary>
+        Normal
+    }
+
+    /// <summary>
+    /// How a refund is paid out.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    public enum DisbursementClassType
+    {
+        /// <summary>
+        /// Invalid or unknown type.
+        /// </summary>
+        Unknown,
+
+        /// <summary>
+        /// A printed check.
+        /// </summary>
+        Check,
+
+        /// <summary>
+        /// A direct deposit.
+        /// </summary>
+        DirectDeposit
+    }
+
+    /// <summary>
+    /// The kind of extension filed.
+    /// </summary>
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    [Serializable]
+    public enum ExtensionTypeType
+    {
+        /// <summary>
+        /// Invalid or unknown type.
+        /// </summary>
+        Unknown,
+
+        /// <summary>
+        /// An individual extension.
+        /// </summary>
+        Individual,
+
+        /// <summary>
+        /// A business extension.
+        /// </summary>
+        Business
     }
 }

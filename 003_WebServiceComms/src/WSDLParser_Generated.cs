@@ -4,7 +4,7 @@ using System;
 using System.Xml.Schema;
 using System.ComponentModel;
 
-namespace WebServiceComms {
+namespace Sollavo.Efc.Comm.WebServiceComms {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
     [System.SerializableAttribute()]
@@ -884,5 +884,19 @@ namespace WebServiceComms {
         
         [System.Xml.Serialization.XmlElementAttribute("BankEnrollment", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public EFileResponseAckBankEnrollment[] BankEnrollment;
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class EFileResponseAckIRALApp {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class EFileResponseAckBankEnrollment {
     }
 }
