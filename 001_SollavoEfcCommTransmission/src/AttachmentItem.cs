@@ -1,5 +1,4 @@
 using System;
-using Sollavo.Efc.Utils.Logging;
 using System.Runtime.InteropServices;
 
 namespace Sollavo.Efc.Comm.Transmission

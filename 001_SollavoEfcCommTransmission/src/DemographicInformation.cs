@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
-using Sollavo.Efc.Utils.Model;
-using Sollavo.Efc.Utils.Xml;
 using Sollavo.Efc.Comm.Transmission.PackageItems.Types;
 
 namespace Sollavo.Efc.Comm.Transmission

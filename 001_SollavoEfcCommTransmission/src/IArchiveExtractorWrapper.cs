@@ -1,6 +1,5 @@
 using System.IO;
 
-using Sollavo.Efc.Utils.Logging;
 
 namespace Sollavo.Efc.Comm.Transmission
 {

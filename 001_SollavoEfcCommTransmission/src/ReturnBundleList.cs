@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Sollavo.Efc.Utils.Model.PackageData;
-using Sollavo.Efc.Utils.Model.PackageData.ReturnRelated;
 
 namespace Sollavo.Efc.Comm.Transmission
 {

@@ -1,13 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Sollavo.Efc.Comm.Transmission;
-using Sollavo.Efc.Utils.Model;
-using Sollavo.Efc.Utils.Xml;
-using Sollavo.Efc.Utils.FileHandling;
-using Sollavo.Efc.Utils.Model.Types;
-using Sollavo.Efc.Utils.Model.UCD;
-using Sollavo.Efc.Utils.Model.Wrappers;
-using Sollavo.Efc.Utils.Model.PackageData.ReturnRelated;
 using Sollavo.Efc.Comm.Transmission.PackageItems;
 
 namespace Sollavo.Efc.Comm.Transmission

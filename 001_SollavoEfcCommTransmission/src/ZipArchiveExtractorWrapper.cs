@@ -42,7 +42,7 @@ namespace Sollavo.Efc.Comm.Transmission
 
         public ByteArrayIn GetByteArrayIn(string filename)
         {
-            return InOutAdaptorFactory.CreateByteArrayIn(GetFileBytes(filename));
+            return new InOutAdaptorInteropFactory().CreateByteArrayIn(GetFileBytes(filename));
         }
 
         public Stream GetFileStream(string filename)
