@@ -48,7 +48,7 @@ namespace LorviLin.Interview.Logic
         private Boolean jointReturn;
 
         public DependentDetail(String pDirectoryName)
-            : base(pDirectoryName + System.IO.Path.PathSeparator + FILE_NAME)
+            : base(pDirectoryName + System.IO.Path.DirectorySeparatorChar + FILE_NAME)
         {
 
         }

@@ -22,7 +22,7 @@ namespace LorviLin.Interview.Logic
         private DependentDetail dependent4;
 
         public DependentList(String pDirectoryName)
-            : base(pDirectoryName + System.IO.Path.PathSeparator + FILE_NAME)
+            : base(pDirectoryName + System.IO.Path.DirectorySeparatorChar + FILE_NAME)
         {
 
         }

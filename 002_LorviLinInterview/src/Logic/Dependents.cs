@@ -13,7 +13,7 @@ namespace LorviLin.Interview.Logic
         private Boolean anyDependents;
 
         public Dependents(String pDirectoryName)
-            : base(pDirectoryName + System.IO.Path.PathSeparator + FILE_NAME)
+            : base(pDirectoryName + System.IO.Path.DirectorySeparatorChar + FILE_NAME)
         {
 
         }

@@ -55,7 +55,7 @@ namespace LorviLin.Interview.Logic
         private System.Decimal aocQualifiedExpenses3;
 
         public EducationCredits(String pDirectoryName)
-            : base(pDirectoryName + System.IO.Path.PathSeparator + FILE_NAME)
+            : base(pDirectoryName + System.IO.Path.DirectorySeparatorChar + FILE_NAME)
         {
 
         }

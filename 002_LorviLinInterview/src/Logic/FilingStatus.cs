@@ -20,7 +20,7 @@ namespace LorviLin.Interview.Logic
        private int clientFilingStatus;
 
        public FilingStatus(String pDirectoryName)
-            : base(pDirectoryName + System.IO.Path.PathSeparator + FILE_NAME)
+            : base(pDirectoryName + System.IO.Path.DirectorySeparatorChar + FILE_NAME)
        {
 
        }

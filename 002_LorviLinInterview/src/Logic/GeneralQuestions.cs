@@ -22,7 +22,7 @@ namespace LorviLin.Interview.Logic
         private Boolean spouseDisabled;
 
         public GeneralQuestions(String pDirectoryName)
-            : base(pDirectoryName + System.IO.Path.PathSeparator + FILE_NAME)
+            : base(pDirectoryName + System.IO.Path.DirectorySeparatorChar + FILE_NAME)
         {
 
         }

@@ -19,7 +19,7 @@ namespace LorviLin.Interview.Logic
         private decimal charityMiles;
 
         public GiftsToCharity(String pDirectoryName)
-            : base(pDirectoryName + System.IO.Path.PathSeparator + FILE_NAME)
+            : base(pDirectoryName + System.IO.Path.DirectorySeparatorChar + FILE_NAME)
         {
 
         }

@@ -19,7 +19,7 @@ namespace LorviLin.Interview.Logic
         private bool fullTimeStudentSpouse;
 
         public IRAContributions(string pDirectoryName)
-            : base(pDirectoryName + Path.PathSeparator + FILE_NAME)
+            : base(pDirectoryName + Path.DirectorySeparatorChar + FILE_NAME)
         {
         }
         public IRAContributions()

@@ -15,7 +15,7 @@ namespace LorviLin.Interview.Logic
         private int whereTaxpayerLive;
 
         public Location(string pDirectoryName)
-            : base(pDirectoryName + Path.PathSeparator + FILE_NAME)
+            : base(pDirectoryName + Path.DirectorySeparatorChar + FILE_NAME)
         {
         }
         public Location()

@@ -18,7 +18,7 @@ namespace LorviLin.Interview.Logic
         private decimal otherTransportation;
 
         public MedicalExpenses(string pDirectoryName)
-            : base(pDirectoryName + Path.PathSeparator + FILE_NAME)
+            : base(pDirectoryName + Path.DirectorySeparatorChar + FILE_NAME)
         {
         }
         public MedicalExpenses()

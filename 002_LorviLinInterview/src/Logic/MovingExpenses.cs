@@ -14,7 +14,7 @@ namespace LorviLin.Interview.Logic
         private decimal travelExpenses;
 
         public MovingExpenses(string pDirectoryName)
-            : base(pDirectoryName + Path.PathSeparator + FILE_NAME)
+            : base(pDirectoryName + Path.DirectorySeparatorChar + FILE_NAME)
         {
         }
         public MovingExpenses()

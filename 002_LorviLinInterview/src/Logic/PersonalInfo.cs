@@ -38,7 +38,7 @@ namespace LorviLin.Interview.Logic
         private bool liveTogether;
 
         public PersonalInfo(string pDirectoryName)
-            : base(pDirectoryName + Path.PathSeparator + FILE_NAME)
+            : base(pDirectoryName + Path.DirectorySeparatorChar + FILE_NAME)
         {
         }
         public PersonalInfo()

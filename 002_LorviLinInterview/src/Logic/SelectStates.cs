@@ -11,18 +11,18 @@ namespace LorviLin.Interview.Logic
     class SelectStates : XMLBean
     {
         public const string FILE_NAME = @"SelectStates.xml";
-        private string fullYear1;
-        private string fullYear2;
-        private string partYear1;
-        private string partYear2;
-        private string nonResident1;
-        private string nonResident2;
-        private string nonResident3;
-        private string nonResident4;
-        private string nonResident5;
+        private string fullYear1 = "";
+        private string fullYear2 = "";
+        private string partYear1 = "";
+        private string partYear2 = "";
+        private string nonResident1 = "";
+        private string nonResident2 = "";
+        private string nonResident3 = "";
+        private string nonResident4 = "";
+        private string nonResident5 = "";
 
         public SelectStates(string pDirectoryName)
-            : base(pDirectoryName + Path.PathSeparator + FILE_NAME)
+            : base(pDirectoryName + Path.DirectorySeparatorChar + FILE_NAME)
         {
         }
         public SelectStates()

@@ -25,7 +25,7 @@ namespace LorviLin.Interview.Logic
         private int specialProcessing;
 
         public SpecialProcessing(string pDirectoryName)
-            : base(pDirectoryName + Path.PathSeparator + FILE_NAME)
+            : base(pDirectoryName + Path.DirectorySeparatorChar + FILE_NAME)
         {
         }
         public SpecialProcessing()

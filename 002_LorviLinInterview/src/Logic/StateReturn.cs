@@ -11,7 +11,7 @@ namespace LorviLin.Interview.Logic
         private bool needToPrepareStateReturns; // if false then don't bother setting up state join
 
         public StateReturn(string pDirectoryName)
-            : base(pDirectoryName + Path.PathSeparator + FILE_NAME)
+            : base(pDirectoryName + Path.DirectorySeparatorChar + FILE_NAME)
         {
         }
         public StateReturn() { }

@@ -17,7 +17,7 @@ namespace LorviLin.Interview.Logic
         private decimal otherTaxesAmount;
 
         public TaxesPaid(string pDirectoryName)
-            : base(pDirectoryName + Path.PathSeparator + FILE_NAME)
+            : base(pDirectoryName + Path.DirectorySeparatorChar + FILE_NAME)
         {
         }
         public TaxesPaid()

@@ -75,7 +75,7 @@ namespace LorviLin.Interview.UI.Screens
             if (rb.Checked)
             {
                 // Insert before setupMenu so the rebuilt menu includes the new entry.
-                MainForm.LeftMenu.insertMenuAt("DEPENDENT_LIST_SCREEN", MainForm_msg.DEPENDENT_LIST_MENU, 7);
+                MainForm.LeftMenu.insertMenuAt("DEPENDENT_LIST_SCREEN", MainForm_msg.DEPENDENT_LIST_MENU, 2);
                 MainForm.LeftMenu.setupMenu();
 
                 // This order sets the navigation sequence: this screen, then the dependent list,

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using LorviLin.Interview;
 using LorviLin.Interview.Logic;
 using LorviLin.Interview.Logic.Validation;
-using LorviLin.Interview.Persist;
-using LorviLin.Interview.Mef.Contract;
 using System.Threading;
 
 namespace LorviLin.Interview.UI.Screens

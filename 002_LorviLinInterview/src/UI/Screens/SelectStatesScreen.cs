@@ -75,7 +75,7 @@ namespace LorviLin.Interview.UI.Screens
 					TextBox textBox = c as TextBox;
 					textBox.Text.ToUpper();
 
-					setValidation(Validation.Feature.ftState);
+					setValidation(Logic.Validation.Feature.ftState);
 					validationContext.errorMessage = "State not valid";
 					break;
 			}

@@ -59,11 +59,11 @@ namespace LorviLin.Interview.UI.Screens
                 case "txtRealEstateTaxes":
                 case "txtPersonalPropertyTaxes":
                 case "txtOtherTaxesAmount":
-                    setValidation(Validation.Feature.ftCurrency);
+                    setValidation(Logic.Validation.Feature.ftCurrency);
                     validationContext.errorMessage = "Taxes paid amount not valid";
                     break;
                 case "txtOtherTaxesType":
-                    setValidation(Validation.Feature.ftAllowAnyThing);
+                    setValidation(Logic.Validation.Feature.ftAllowAnyThing);
                     validationContext.errorMessage = "Tax description not valid";
                     break;
             }
