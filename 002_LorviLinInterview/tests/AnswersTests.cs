@@ -14,7 +14,7 @@ namespace LorviLin.Interview.Tests
     {
         private static void Next(MainForm form)
         {
-            Ui.Click(form.CurrentScreen, "btnNext");
+            Ui.Click(Ui.Current(form), "btnNext");
         }
 
         private static void Fill(Control screen, string name, string text)
@@ -73,36 +73,36 @@ namespace LorviLin.Interview.Tests
             string[] jText;
             using (MainForm form = Ui.Start(dir))
             {
-                Ui.Find<RadioButton>(form.CurrentScreen, "rbStatus3").Checked = true;
+                Ui.Find<RadioButton>(Ui.Current(form), "rbStatus3").Checked = true;
                 Next(form);
-                Ui.Find<RadioButton>(form.CurrentScreen, "rbAnyDependentsYes").Checked = true;
+                Ui.Find<RadioButton>(Ui.Current(form), "rbAnyDependentsYes").Checked = true;
                 Next(form);
                 foreach (string[] row in new[] { new[] { "1", "Ann", "01/02/2015", "DC" }, new[] { "2", "Bob", "03/04/2017", "X" } })
                 {
-                    Fill(form.CurrentScreen, "dependent" + row[0] + "Firstname", row[1]);
-                    Fill(form.CurrentScreen, "dependent" + row[0] + "Lastname", "Doe");
-                    Fill(form.CurrentScreen, "dependent" + row[0] + "Dateofbirth", row[2]);
-                    Fill(form.CurrentScreen, "dependent" + row[0] + "Code", row[3]);
-                    Ui.Find<CheckBox>(form.CurrentScreen, "dependent" + row[0] + "Dependentcare").Checked = true;
+                    Fill(Ui.Current(form), "dependent" + row[0] + "Firstname", row[1]);
+                    Fill(Ui.Current(form), "dependent" + row[0] + "Lastname", "Doe");
+                    Fill(Ui.Current(form), "dependent" + row[0] + "Dateofbirth", row[2]);
+                    Fill(Ui.Current(form), "dependent" + row[0] + "Code", row[3]);
+                    Ui.Find<CheckBox>(Ui.Current(form), "dependent" + row[0] + "Dependentcare").Checked = true;
                 }
                 Next(form);
-                TextBox[] incomeBoxes = Ui.Find<Panel>(form.CurrentScreen, "pnlIncomeControls").Controls.OfType<TextBox>().ToArray();
+                TextBox[] incomeBoxes = Ui.Find<Panel>(Ui.Current(form), "pnlIncomeControls").Controls.OfType<TextBox>().ToArray();
                 incomeBoxes[0].Text = "52000";
                 incomeBoxes[1].Text = "4000";
                 Next(form);
-                Fill(form.CurrentScreen, "txtTSLI", "300");
-                Fill(form.CurrentScreen, "txtSSLI", "200");
+                Fill(Ui.Current(form), "txtTSLI", "300");
+                Fill(Ui.Current(form), "txtSSLI", "200");
                 Next(form);
-                Fill(form.CurrentScreen, "txtBalanceDue", "100");
+                Fill(Ui.Current(form), "txtBalanceDue", "100");
                 Next(form);
-                Ui.Find<RadioButton>(form.CurrentScreen, "rbHaiti").Checked = true;
+                Ui.Find<RadioButton>(Ui.Current(form), "rbHaiti").Checked = true;
                 Next(form);
-                Ui.Find<RadioButton>(form.CurrentScreen, "rbNeedToPrepareStateReturnYes").Checked = true;
+                Ui.Find<RadioButton>(Ui.Current(form), "rbNeedToPrepareStateReturnYes").Checked = true;
                 Next(form);
-                Fill(form.CurrentScreen, "txtFullYear1", "ny");
+                Fill(Ui.Current(form), "txtFullYear1", "ny");
                 Next(form);
 
-                string path = Assert.IsType<FinishScreen>(form.CurrentScreen).JFilePath;
+                string path = Ui.Find<Label>(Assert.IsType<FinishScreen>(Ui.Current(form)), "lblJFile").Text;
                 Assert.Equal(Path.Combine(dir, FinishScreen.FILE_NAME), path);
                 jText = File.ReadAllLines(path);
             }

@@ -27,20 +27,20 @@ namespace LorviLin.Interview.Tests
             {
                 Assert.Equal(new[] { "Filing Status", "Dependents", "Types of Income", "Student Loan Interest", "Taxes Paid",
                     "Special Processing", "State Return", "Finish" }, Menu(form));
-                Assert.IsType<FilingStatusScreen>(form.CurrentScreen);
-                Assert.False(Ui.Find<Button>(form.CurrentScreen, "btnPrevious").Enabled);
+                Assert.IsType<FilingStatusScreen>(Ui.Current(form));
+                Assert.False(Ui.Find<Button>(Ui.Current(form), "btnPrevious").Enabled);
 
-                Ui.Click(form.CurrentScreen, "btnNext");
-                Assert.IsType<DependentsScreen>(form.CurrentScreen);
-                Ui.Click(form.CurrentScreen, "btnNext");
-                Assert.IsType<TypesOfIncomeScreen>(form.CurrentScreen);
-                Ui.Click(form.CurrentScreen, "btnPrevious");
-                Assert.IsType<DependentsScreen>(form.CurrentScreen);
+                Ui.Click(Ui.Current(form), "btnNext");
+                Assert.IsType<DependentsScreen>(Ui.Current(form));
+                Ui.Click(Ui.Current(form), "btnNext");
+                Assert.IsType<TypesOfIncomeScreen>(Ui.Current(form));
+                Ui.Click(Ui.Current(form), "btnPrevious");
+                Assert.IsType<DependentsScreen>(Ui.Current(form));
 
                 Ui.Choose(form, "Finish");
-                Assert.IsType<FinishScreen>(form.CurrentScreen);
-                Assert.False(Ui.Find<Button>(form.CurrentScreen, "btnNext").Enabled);
-                Assert.True(File.Exists(((FinishScreen)form.CurrentScreen).JFilePath));
+                Assert.IsType<FinishScreen>(Ui.Current(form));
+                Assert.False(Ui.Find<Button>(Ui.Current(form), "btnNext").Enabled);
+                Assert.True(File.Exists(Ui.Find<Label>(Ui.Current(form), "lblJFile").Text));
             }
         }
 
@@ -51,12 +51,12 @@ namespace LorviLin.Interview.Tests
             {
                 SetFilingStatus(form, FilingStatus.MARRIED_FILING_JOINTLY);
                 Ui.Choose(form, "Student Loan Interest");
-                Assert.True(Ui.Find<Panel>(form.CurrentScreen, "pnlSpouse").Visible);
+                Assert.True(Ui.Find<Panel>(Ui.Current(form), "pnlSpouse").Visible);
 
                 Ui.Choose(form, "Filing Status");
                 SetFilingStatus(form, FilingStatus.SINGLE);
                 Ui.Choose(form, "Student Loan Interest");
-                Assert.False(Ui.Find<Panel>(form.CurrentScreen, "pnlSpouse").Visible);
+                Assert.False(Ui.Find<Panel>(Ui.Current(form), "pnlSpouse").Visible);
             }
         }
 
@@ -66,22 +66,22 @@ namespace LorviLin.Interview.Tests
             using (MainForm form = Ui.Start(Ui.NewDataDir()))
             {
                 Ui.Choose(form, "Dependents");
-                Ui.Find<RadioButton>(form.CurrentScreen, "rbAnyDependentsYes").Checked = true;
+                Ui.Find<RadioButton>(Ui.Current(form), "rbAnyDependentsYes").Checked = true;
                 Assert.Equal(new[] { "Filing Status", "Dependents", "Dependent List", "Types of Income" }, Menu(form).Take(4));
-                Ui.Click(form.CurrentScreen, "btnNext");
-                Assert.IsType<DependentListScreen>(form.CurrentScreen);
-                Ui.Click(form.CurrentScreen, "btnNext");
-                Assert.IsType<TypesOfIncomeScreen>(form.CurrentScreen);
-                Ui.Click(form.CurrentScreen, "btnPrevious");
-                Assert.IsType<DependentListScreen>(form.CurrentScreen);
+                Ui.Click(Ui.Current(form), "btnNext");
+                Assert.IsType<DependentListScreen>(Ui.Current(form));
+                Ui.Click(Ui.Current(form), "btnNext");
+                Assert.IsType<TypesOfIncomeScreen>(Ui.Current(form));
+                Ui.Click(Ui.Current(form), "btnPrevious");
+                Assert.IsType<DependentListScreen>(Ui.Current(form));
 
                 Ui.Choose(form, "Dependents");
-                Ui.Find<RadioButton>(form.CurrentScreen, "rbAnyDependentsNo").Checked = true;
+                Ui.Find<RadioButton>(Ui.Current(form), "rbAnyDependentsNo").Checked = true;
                 Assert.DoesNotContain("Dependent List", Menu(form));
-                Ui.Click(form.CurrentScreen, "btnNext");
-                Assert.IsType<TypesOfIncomeScreen>(form.CurrentScreen);
-                Ui.Click(form.CurrentScreen, "btnPrevious");
-                Assert.IsType<DependentsScreen>(form.CurrentScreen);
+                Ui.Click(Ui.Current(form), "btnNext");
+                Assert.IsType<TypesOfIncomeScreen>(Ui.Current(form));
+                Ui.Click(Ui.Current(form), "btnPrevious");
+                Assert.IsType<DependentsScreen>(Ui.Current(form));
                 Assert.True(File.Exists(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, @"Decision Trees\dependents.html")));
             }
         }
@@ -92,7 +92,7 @@ namespace LorviLin.Interview.Tests
             using (MainForm form = Ui.Start(Ui.NewDataDir()))
             {
                 Ui.Choose(form, "Types of Income");
-                TypesOfIncomeScreen screen = (TypesOfIncomeScreen)form.CurrentScreen;
+                TypesOfIncomeScreen screen = (TypesOfIncomeScreen)Ui.Current(form);
                 Assert.Equal(6, Ui.Find<Panel>(screen, "dataPanel").Controls.OfType<CheckBox>().Count());
                 Panel rows = Ui.Find<Panel>(screen, "pnlIncomeControls");
                 ComboBox types = Ui.Find<ComboBox>(screen, "ddlIncomeTypes");
@@ -120,17 +120,17 @@ namespace LorviLin.Interview.Tests
             {
                 SetFilingStatus(form, FilingStatus.MARRIED_FILING_JOINTLY);
                 Ui.Choose(form, "Student Loan Interest");
-                form.CurrentScreen.Data = new StudentLoanInterest { StudentLoanInterestTaxpayer = 300, StudentLoanInterestSpouse = 250 };
-                StudentLoanInterest loan = (StudentLoanInterest)form.CurrentScreen.Data;
+                Ui.Current(form).Data = new StudentLoanInterest { StudentLoanInterestTaxpayer = 300, StudentLoanInterestSpouse = 250 };
+                StudentLoanInterest loan = (StudentLoanInterest)Ui.Current(form).Data;
                 Assert.Equal(new[] { 3m, 300m, 250m }, new[] { loan.FFilingStatus, loan.StudentLoanInterestTaxpayer, loan.StudentLoanInterestSpouse });
 
                 Ui.Choose(form, "Special Processing");
-                form.CurrentScreen.Data = new SpecialProcessing { IsTaxpayerEligibleForSpecialProcessing = SpecialProcessing.HAITI };
-                Assert.Equal(SpecialProcessing.HAITI, ((SpecialProcessing)form.CurrentScreen.Data).IsTaxpayerEligibleForSpecialProcessing);
+                Ui.Current(form).Data = new SpecialProcessing { IsTaxpayerEligibleForSpecialProcessing = SpecialProcessing.HAITI };
+                Assert.Equal(SpecialProcessing.HAITI, ((SpecialProcessing)Ui.Current(form).Data).IsTaxpayerEligibleForSpecialProcessing);
 
                 Ui.Choose(form, "Taxes Paid");
-                form.CurrentScreen.Data = new TaxesPaid { BalanceDue = 10, RealEstateTaxes = 20, OtherTaxesAmount = 30 };
-                TextBox balanceDue = Ui.Find<TextBox>(form.CurrentScreen, "txtBalanceDue");
+                Ui.Current(form).Data = new TaxesPaid { BalanceDue = 10, RealEstateTaxes = 20, OtherTaxesAmount = 30 };
+                TextBox balanceDue = Ui.Find<TextBox>(Ui.Current(form), "txtBalanceDue");
                 Assert.Equal("10", balanceDue.Text);
                 Assert.False(Ui.Type(balanceDue, 'a'));
                 Assert.True(Ui.Type(balanceDue, '5'));
@@ -138,7 +138,7 @@ namespace LorviLin.Interview.Tests
                 Assert.Equal(new[] { "Taxes paid amount not valid" }, Ui.Leave(balanceDue));
                 balanceDue.Text = "45.5";
                 Assert.Empty(Ui.Leave(balanceDue));
-                TaxesPaid taxes = (TaxesPaid)form.CurrentScreen.Data;
+                TaxesPaid taxes = (TaxesPaid)Ui.Current(form).Data;
                 Assert.Equal(new[] { 45.5m, 20m, 30m }, new[] { taxes.BalanceDue, taxes.RealEstateTaxes, taxes.OtherTaxesAmount });
             }
         }
@@ -149,12 +149,12 @@ namespace LorviLin.Interview.Tests
             using (MainForm form = Ui.Start(Ui.NewDataDir()))
             {
                 Ui.Choose(form, "State Return");
-                Ui.Find<RadioButton>(form.CurrentScreen, "rbNeedToPrepareStateReturnYes").Checked = true;
-                Ui.Click(form.CurrentScreen, "btnNext");
+                Ui.Find<RadioButton>(Ui.Current(form), "rbNeedToPrepareStateReturnYes").Checked = true;
+                Ui.Click(Ui.Current(form), "btnNext");
                 Assert.Equal(new[] { "State Return", "Select States", "Finish" }, Menu(form).Skip(6));
-                SelectStatesScreen states = Assert.IsType<SelectStatesScreen>(form.CurrentScreen);
+                SelectStatesScreen states = Assert.IsType<SelectStatesScreen>(Ui.Current(form));
                 Ui.Click(states, "btnNext");
-                Assert.IsType<FinishScreen>(form.CurrentScreen);
+                Assert.IsType<FinishScreen>(Ui.Current(form));
 
                 Ui.Choose(form, "Select States");
                 TextBox[] boxes = Ui.Find<Panel>(states, "dataPanel").Controls.OfType<TextBox>().ToArray();
@@ -168,10 +168,10 @@ namespace LorviLin.Interview.Tests
                 Assert.Equal("NY", ((SelectStates)states.Data).NonResident5);
 
                 Ui.Click(states, "btnPrevious");
-                Ui.Find<RadioButton>(form.CurrentScreen, "rbNeedToPrepareStateReturnNo").Checked = true;
-                Ui.Click(form.CurrentScreen, "btnNext");
+                Ui.Find<RadioButton>(Ui.Current(form), "rbNeedToPrepareStateReturnNo").Checked = true;
+                Ui.Click(Ui.Current(form), "btnNext");
                 Assert.DoesNotContain("Select States", Menu(form));
-                Assert.IsType<FinishScreen>(form.CurrentScreen);
+                Assert.IsType<FinishScreen>(Ui.Current(form));
             }
         }
     }

@@ -36,6 +36,14 @@ namespace LorviLin.Interview.Tests
             return All(form).OfType<T>().Single();
         }
 
+        /// <summary>
+        /// The screen the window shows.
+        /// </summary>
+        public static InterviewPanel Current(MainForm form)
+        {
+            return All(form).OfType<InterviewPanel>().Single(screen => screen.Visible);
+        }
+
         private static IEnumerable<Control> All(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));

@@ -104,11 +104,6 @@ namespace LorviLin.Interview.UI
             get { return dependentsScreen; }
         }
 
-        public InterviewPanel CurrentScreen
-        {
-            get { return currentScreen; }
-        }
-
         /// <summary>
         /// The screens in menu order.
         /// </summary>
@@ -141,7 +136,11 @@ namespace LorviLin.Interview.UI
             }
             if (currentScreen != null)
             {
-                saveAnswers(currentScreen);
+                XMLBean data = currentScreen.Data;
+                if (data != null)
+                {
+                    data.save();
+                }
                 currentScreen.Visible = false;
             }
             currentScreen = screen;
@@ -149,15 +148,6 @@ namespace LorviLin.Interview.UI
             if (screen is TitleInterviewPanel)
             {
                 ((TitleInterviewPanel)screen).onActivate();
-            }
-        }
-
-        internal static void saveAnswers(InterviewPanel screen)
-        {
-            XMLBean data = screen.Data;
-            if (data != null)
-            {
-                data.save();
             }
         }
 

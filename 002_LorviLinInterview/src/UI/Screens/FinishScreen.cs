@@ -26,11 +26,6 @@ namespace LorviLin.Interview.UI.Screens
             dataPanel.Controls.Add(lblJFile);
         }
 
-        public string JFilePath
-        {
-            get { return lblJFile.Text; }
-        }
-
         public override void onActivate()
         {
             StringBuilder jText = new StringBuilder();
