@@ -37,8 +37,11 @@ namespace Sollavo.Efc.Comm.Transmission
         /// </summary>
         internal TManifest GetFirstBundleItemManifest<TManifest, TItem>() where TItem : PackageItem
         {
-            TManifest[] manifests = GetAllBundleItemManifests<TManifest, TItem>();
-            return manifests.Length > 0 ? manifests[0] : default(TManifest);
+            foreach (PackageItem item in this)
+                if (item is TItem)
+                    return (TManifest)item.ToReturnBundleItemManifest();
+
+            return default(TManifest);
         }
 
         /// <summary>
