@@ -68,11 +68,6 @@ namespace Sollavo.Efc.Comm.Transmission
             return Null;
         }
 
-        public override string ToString()
-        {
-            return Name;
-        }
-
         protected Bank(string id, string name, string description, string efcName)
         {
             _id = id;

@@ -53,11 +53,6 @@ namespace Sollavo.Efc.Comm.Transmission.PackageItems.Types
             return Null;
         }
 
-        public override string ToString()
-        {
-            return Name;
-        }
-
         protected DisbursementType(string name, WebServiceComms.DisbursementClassType efcType)
         {
             _name = name;

@@ -51,11 +51,6 @@ namespace Sollavo.Efc.Comm.Transmission
             return Null;
         }
 
-        public override string ToString()
-        {
-            return Name;
-        }
-
         protected VersionType(int id, string name, WebServiceComms.VersionDataType efcType)
         {
             _id = id;
