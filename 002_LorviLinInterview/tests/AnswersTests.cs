@@ -63,6 +63,7 @@ namespace LorviLin.Interview.Tests
                 ssn.Text = "123456789";
                 Assert.Empty(Ui.Leave(ssn));
                 Assert.Equal(4, Ui.Find<Panel>(screen, "dataPanel").Controls.OfType<MaskedTextBox>().Count(box => box.Mask == "000-00-0000"));
+                Assert.InRange(ssn.Parent.Controls.Cast<Control>().Max(c => ssn.Parent.Left + c.Right), 0, Ui.Find<Panel>(screen, "panelContents").DisplayRectangle.Width);
             }
         }
 

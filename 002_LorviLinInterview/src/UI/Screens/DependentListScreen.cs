@@ -71,7 +71,9 @@ namespace LorviLin.Interview.UI.Screens
                     dataPanel.Controls.Add(controls[column]);
                 }
             }
-            dataPanel.Height = 78 + rows.Length * 28 + 8;
+            // As wide as its columns and anchored left only, so that the contents panel scrolls sideways to them.
+            dataPanel.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            dataPanel.Size = new Size(rows[0].QualifiesEIC.Right + 8, 78 + rows.Length * 28 + 8);
         }
 
         public override XMLBean Data
