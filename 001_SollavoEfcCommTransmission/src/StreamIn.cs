@@ -23,8 +23,13 @@ namespace Sollavo.Efc.Comm.Transmission
             // The cast limits input to streams under 2 GB, and Length requires a seekable stream.
             int streamSize = (int)IncomingStream.Length;
             byte[] bufferedBytes = new byte[streamSize];
-            // A single Read call is assumed to return the whole stream.
-            IncomingStream.Read(bufferedBytes, 0, streamSize);
+            // The whole stream is read from its start, one Read call at a time until it is all in.
+            IncomingStream.Position = 0;
+            int read = 0, count;
+            while (read < streamSize && (count = IncomingStream.Read(bufferedBytes, read, streamSize - read)) > 0)
+            {
+                read += count;
+            }
             // The position is rewound so the same stream can be read again.
             IncomingStream.Position = 0;
             return bufferedBytes;

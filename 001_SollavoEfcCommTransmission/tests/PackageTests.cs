@@ -159,7 +159,9 @@ namespace Sollavo.Efc.Comm.Transmission.Tests
 
             Assert.Equal(bytes, factory.CreateByteArrayIn(bytes).ReadFromAdaptor());
             Assert.Equal(bytes, factory.CreateFileIn(path).ReadFromAdaptor());
-            StreamIn streamIn = factory.CreateStreamIn(new MemoryStream(bytes));
+            MemoryStream written = new MemoryStream();
+            written.Write(bytes, 0, bytes.Length);
+            StreamIn streamIn = factory.CreateStreamIn(written);
             Assert.Equal(bytes, streamIn.ReadFromAdaptor());
             Assert.Equal(bytes, streamIn.ReadFromAdaptor());
 
