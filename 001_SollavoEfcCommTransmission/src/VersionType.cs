@@ -21,12 +21,14 @@ namespace Sollavo.Efc.Comm.Transmission
         public static readonly VersionType Unknown;
         public static readonly VersionType Null;
         public static readonly VersionType File;
+        public static readonly VersionType ExeOrDll;
 
         static VersionType()
         {
             Unknown = new VersionType(0, @"Unknown", WebServiceComms.VersionDataType.Unknown);
             Null = Unknown;
             File = new VersionType(1, @"File", WebServiceComms.VersionDataType.File);
+            ExeOrDll = new VersionType(2, @"ExeOrDll", WebServiceComms.VersionDataType.ExeOrDll);
             _lookupById = StaticFieldLookupGenerator.CreateLookup<int, VersionType>(p => p.Id);
             _lookupByEfcType = StaticFieldLookupGenerator.CreateLookup<WebServiceComms.VersionDataType, VersionType>(p => p.EfcType);
         }

@@ -28,7 +28,7 @@ namespace Sollavo.Efc.Comm.Transmission.Tests
             efile.AddAttachmentItem(new Params { Name = "8453.pdf", ItemData = Params.Data("8453 bytes").ItemData });
             efile.AddBankAppItem(new Params { ClientBankAppId = "app-1", BankCharacter = "K", ItemData = Params.Data("bank app").ItemData });
             efile.AddInstantRalAppItem(Params.Data("iral app"));
-            efile.AddVersionItem(new Params { Name = "Forms", Filename = "forms.dat", VersionTypeId = 1, Version = "7", Uprotected = true });
+            efile.AddVersionItem(new Params { Name = "Forms", Filename = "forms.dat", VersionTypeId = 2, Version = "7", Uprotected = true });
             efile.SetPiggybackState(new Params { ClientEfileId = "piggy-1", JurisdictionId = "37" });
             efile.SetDemographicInformation(new Params
             {
@@ -80,7 +80,7 @@ namespace Sollavo.Efc.Comm.Transmission.Tests
             Assert.Equal("iral app", Text(efile.PackageItems.GetFirstItemOfType<InstantRalAppItem>()));
             VersionItem version = efile.VersionItems.Single();
             Assert.Equal(new[] { "Forms", "forms.dat", "7" }, new[] { version.Name, version.Filename, version.Version });
-            Assert.Same(VersionType.File, version.VersionType);
+            Assert.Same(VersionType.ExeOrDll, version.VersionType);
             Assert.True(version.Unprotected);
             Assert.Equal("piggy-1", efile.PiggybackState.ClientEfileId);
             Assert.Same(Jurisdiction.NewYork, efile.PiggybackState.Jurisdiction);

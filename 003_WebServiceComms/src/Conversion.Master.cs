@@ -75,7 +75,7 @@ namespace Sollavo.Efc.Comm.WebServiceComms
                 oEFile.VersionData)
             {
                 if ((oVD.Version.Length > 0) &&
-                    (oVD.Type == VersionDataType.File) &&
+                    (oVD.Type == VersionDataType.ExeOrDll) &&
                     (oVD.Name.Equals(sItem, StringComparison.OrdinalIgnoreCase)))
                 {
                     if (oVD.Version.Contains("."))
@@ -3539,7 +3539,12 @@ namespace Sollavo.Efc.Comm.WebServiceComms
         /// <summary>
         /// A file used to create the e-file.
         /// </summary>
-        File
+        File,
+
+        /// <summary>
+        /// An exe or dll used to create the e-file.
+        /// </summary>
+        ExeOrDll
     }
 
     /// <summary>

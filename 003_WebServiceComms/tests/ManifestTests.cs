@@ -117,8 +117,9 @@ namespace WebServiceComms.Tests
         {
             var efile = EFile(null,
                 Version(VersionDataType.Unknown, "forms", "9"),
-                Version(VersionDataType.File, "Forms", "7"),
-                Version(VersionDataType.File, "engine", "1.2.3"));
+                Version(VersionDataType.File, "forms", "9f3a2c"),
+                Version(VersionDataType.ExeOrDll, "Forms", "7"),
+                Version(VersionDataType.ExeOrDll, "engine", "1.2.3"));
             bool specified;
 
             Assert.Equal(new Version(7, 0), CommUtil.GetFileVersion(efile, "FORMS", out specified));
