@@ -81,6 +81,10 @@ namespace LorviLin.Interview.Tests
             Assert.Contains("F,21,1,28,0,0,2", lines);
             Assert.Contains("F,21,1,7,0,0,1", lines);
             Assert.DoesNotContain(lines, l => l.StartsWith("F,21,1,11,"));
+
+            string[] joint = J(new PersonalInfo { FFilingStatus = FilingStatus.MARRIED_FILING_JOINTLY, SpouseSSN = "987654321" });
+            Assert.Contains("F,21,1,15,0,0,987654321", joint);
+            Assert.DoesNotContain(joint, l => l.StartsWith("F,21,1,16,"));
         }
     }
 }

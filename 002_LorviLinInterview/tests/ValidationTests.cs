@@ -55,5 +55,14 @@ namespace LorviLin.Interview.Tests
             Assert.False(TWIValidate.isInputValid("02/30/2024", date));
             Assert.False(TWIValidate.isValidDate(System.DateTime.MinValue));
         }
+
+        [Fact]
+        public void ZipCodesMatchAsAWhole()
+        {
+            ValidationContext zip = Context(Feature.ftZip);
+            Assert.True(TWIValidate.isInputValid("12345-6789", zip));
+            Assert.True(TWIValidate.isInputValid("     -", zip));
+            Assert.False(TWIValidate.isInputValid("ab12345cd", zip));
+        }
     }
 }

@@ -10,11 +10,7 @@ namespace LorviLin.Interview.Logic
     /// </summary>
     class DependentList : XMLBean
     {
-        /// <summary>
-        /// The file name matches the one used for address data, so both would save to the same path
-        /// under one directory.
-        /// </summary>
-        public const String FILE_NAME = "Address.xml";
+        public const String FILE_NAME = "DependentList.xml";
 
         private DependentDetail dependent1;
         private DependentDetail dependent2;

@@ -175,7 +175,7 @@ namespace LorviLin.Interview.Logic
                 createDataLine(jText, 21, 1, 130, 0, 0, TaxpayerDateOfDeath.ToString("MM/dd/yyyy"));
             }
             // An e-mail address that fails the check is left out without any message.
-            if (TWIValidate.isValidEmailAddress(EmailAddress))
+            if (EmailAddress != null && TWIValidate.isValidEmailAddress(EmailAddress))
             {
                 createDataLine(jText, 21, 1, 5, 0, 0, truncate(EmailAddress, 40));
             }
@@ -189,7 +189,7 @@ namespace LorviLin.Interview.Logic
                 // The spouse last name is written only when it is not empty and differs from the
                 // taxpayer's. The comparison is exact and case-sensitive, so "Smith" and "SMITH"
                 // count as different. The cut here is 20 characters, not 22.
-                if (SpouseLastName.Length > 0 && !SpouseLastName.Equals(TaxpayerLastName))
+                if (!String.IsNullOrEmpty(SpouseLastName) && !SpouseLastName.Equals(TaxpayerLastName))
                 {
                     jText.AppendLine(createDataLine(21, 1, 16, 0, 0, truncate(SpouseLastName,20)));
                 }

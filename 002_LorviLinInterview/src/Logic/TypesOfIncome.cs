@@ -234,8 +234,8 @@ namespace LorviLin.Interview.Logic
 								jText.AppendLine(createDeclarationLine(33, 1, 0, 0));
 								incomeDeclarationLine = true;
 							}
-							// lineNumber[7] is never incremented, so every type 7 entry reuses
-							// line 1 under parent 33.
+							// The screen offers type 7 only while no entry has it, so its one entry
+							// is line 1 under parent 33 and lineNumber[7] is never incremented.
 							jText.AppendLine(createDeclarationLine(11, lineNumber[7], 33, 1));
 							createDataLine(jText, 11, lineNumber[7], 2, 0, 0, Income[key].Amount.ToString());
 							createDataLine(jText, 11, lineNumber[7], 11, 0, 0, Income[key].Tax.ToString());
@@ -246,8 +246,8 @@ namespace LorviLin.Interview.Logic
 								jText.AppendLine(createDeclarationLine(33, 1, 0, 0));
 								incomeDeclarationLine = true;
 							}
-							// lineNumber[6] is never incremented, so every type 6 entry reuses
-							// line 1 under parent 33.
+							// The screen offers type 6 only while no entry has it, so its one entry
+							// is line 1 under parent 33 and lineNumber[6] is never incremented.
 							jText.AppendLine(createDeclarationLine(10, lineNumber[6], 33, 1));
 							createDataLine(jText, 10, lineNumber[6], 2, 0, 0, Income[key].Amount.ToString());
 							createDataLine(jText, 10, lineNumber[6], 10, 0, 0, Income[key].Tax.ToString());

@@ -394,7 +394,7 @@ namespace LorviLin.Interview.Logic.Validation
                         context.validCharacters = @"^[0-9\b]*$";
                         // "     -" is the text of an empty masked zip box. Likewise, the first
                         // branch of the phone, SSN and date patterns is the text of an empty mask.
-                        context.validationRegex = @"^(     \-)|(\d{5})|(\d{5}\-)|(\d{5}\-\d{4})$";
+                        context.validationRegex = @"^((     \-)|(\d{5})|(\d{5}\-)|(\d{5}\-\d{4}))$";
                         context.errorMessage += "a Zip Code";
                         break;
                     }
@@ -403,7 +403,7 @@ namespace LorviLin.Interview.Logic.Validation
                 case Feature.ftPhoneNumber:
                     {
                         context.validCharacters = @"^[0-9\b]*$";
-                        context.validationRegex = @"^(   -   -)|(\d{3}\-\d{3}\-\d{4})$";
+                        context.validationRegex = @"^((   -   -)|(\d{3}\-\d{3}\-\d{4}))$";
                         context.errorMessage += "a Phone Number";
                         break;
                     }
@@ -412,7 +412,7 @@ namespace LorviLin.Interview.Logic.Validation
                 case Feature.ftSSN:
                     {
                         context.validCharacters = @"^[0-9\b]*$";
-                        context.validationRegex = @"^(   -  -)|(\d{3}\-\d{2}\-\d{4})$";
+                        context.validationRegex = @"^((   -  -)|(\d{3}\-\d{2}\-\d{4}))$";
                         context.errorMessage += "a SSN";
                         break;
                     }
